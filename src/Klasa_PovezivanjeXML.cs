@@ -1,7 +1,5 @@
 using System;
 using SpreadsheetGear;
-using SpreadsheetGear.Data;
-using SpreadsheetGear.Advanced.Cells;
 using System.Xml;
 
 namespace Analiza_projekta

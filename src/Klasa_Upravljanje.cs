@@ -1,9 +1,7 @@
 using System;
 using SpreadsheetGear;
-using SpreadsheetGear.Data;
 using System.Windows.Forms;
 using SpreadsheetGear.Windows.Forms;
-using SpreadsheetGear.Advanced.Cells;
 using System.Drawing.Imaging;
 
 namespace Analiza_projekta
