@@ -232,8 +232,9 @@ namespace SpreadsheetGear
 
         private static void Put(ICell cell, object value, CultureInfo culture)
         {
-            if (value == null || "".Equals(value)) cell.SetBlank();
-            else if (value is bool) cell.SetCellValue((bool)value);
+            if (value == null || "".Equals(value) || cell.CellType == CellType.Formula) cell.SetBlank();
+            if (value == null || "".Equals(value)) return;
+            if (value is bool) cell.SetCellValue((bool)value);
             else if (value is string text)
             {
                 bool percent = text.EndsWith("%");

@@ -37,6 +37,23 @@ namespace Analiza_projekta.Tests
             return Polje<WorkbookView>(forma, "workbookView1");
         }
 
+        /// <summary>Runs an action, closing the message boxes it shows; returns how many it showed.</summary>
+        public static int ZatvaraPoruke(Action radnja)
+        {
+            int poruke = 0;
+            using (var sat = new Timer { Interval = 200 })
+            {
+                sat.Tick += (s, e) =>
+                {
+                    foreach (Form f in new System.Collections.ArrayList(Application.OpenForms))
+                        if (f.Modal) { poruke++; f.Close(); }
+                };
+                sat.Start();
+                radnja();
+            }
+            return poruke;
+        }
+
         /// <summary>A view on a workbook written in the text format of the embedded workbooks.</summary>
         public static IWorkbook Knjiga(string tekst)
         {
