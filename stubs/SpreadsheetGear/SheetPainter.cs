@@ -19,8 +19,7 @@ namespace SpreadsheetGear
             for (int r = 0; r < rows; r++)
             {
                 IRow row = sheet.Sheet.GetRow(r);
-                for (int c = row == null ? 0 : row.LastCellNum - 1; c >= columns; c--)
-                    if (!string.IsNullOrEmpty(((Range)sheet.Cells[r, c]).Text)) { columns = c + 1; break; }
+                if (row != null) columns = Math.Max(columns, row.LastCellNum);
             }
             foreach (Shape shape in sheet.ShapeList)
                 if (shape.Visible)
