@@ -27,7 +27,7 @@ namespace Analiza_projekta
         /// Position of the active sheet, 1..5 for Worksheets[0..4]. It drives the status text and
         /// the navigation buttons.
         /// </summary>
-        int sheetStat;
+        int sheetStat = 1;
         int zumiranje;
         int deskHeight, deskWidth;
         string pathSpremanje, pathOtvaranje;
@@ -1141,7 +1141,7 @@ namespace Analiza_projekta
                 }
                 Klasa_Upravljanje.Bojaj(workbookView1, 0);
 
-                // FinTablica is pasted as values starting at column C, row 40 + _VijekProjekta.
+                // FinTablica is pasted starting at column C, row 40 + _VijekProjekta.
                 // FinTablica2 goes to sheet index 7 at column B, six rows further down. Example: 9
                 // gives C49 and B55.
                 int temp2 = 40 + Convert.ToInt32(workbookView1.ActiveWorkbook.Worksheets[0].Cells["_VijekProjekta"].Value);
@@ -1179,11 +1179,12 @@ namespace Analiza_projekta
 
                 try
                 {
-                    // Values rather than formulas are pasted, so the placed tables carry no
-                    // references back into the helper sheet. A failure of either paste is ignored
-                    // and the rest of the rebuild still runs.
-                    workbookView1.ActiveWorkbook.Worksheets["Pomocni sheet za Opci"].Cells["FinTablica2"].Copy(workbookView1.ActiveWorkbook.Worksheets[7].Cells[kopirajB], PasteType.Values, PasteOperation.None, false, false);
-                    workbookView1.ActiveWorkbook.Worksheets["Pomocni sheet za Opci"].Cells["FinTablica"].Copy(workbookView1.ActiveWorkbook.Worksheets[4].Cells[kopirajC], PasteType.Values, PasteOperation.None, false, false);
+                    // The blocks are pasted whole, formulas and formats; their formulas name their
+                    // sheets, so the placed tables compute the same and refer to nothing in the
+                    // helper sheet. A failure of either paste is ignored and the rest of the
+                    // rebuild still runs.
+                    workbookView1.ActiveWorkbook.Worksheets["Pomocni sheet za Opci"].Cells["FinTablica2"].Copy(workbookView1.ActiveWorkbook.Worksheets[7].Cells[kopirajB], PasteType.All, PasteOperation.None, false, false);
+                    workbookView1.ActiveWorkbook.Worksheets["Pomocni sheet za Opci"].Cells["FinTablica"].Copy(workbookView1.ActiveWorkbook.Worksheets[4].Cells[kopirajC], PasteType.All, PasteOperation.None, false, false);
                 }
                 catch
                 { }
@@ -1439,11 +1440,11 @@ namespace Analiza_projekta
                 {
                     if (target.Address == workbookView1.ActiveWorkbook.Worksheets[0].Cells["E18"].Address)
                     {
-                        // An entry above _VijekProjekta + 11 is reported and replaced by
+                        // An entry at or above _VijekProjekta + 11 is reported and replaced by
                         // _VijekProjekta + 10 before it reaches the cell, since assigning e.Entry
                         // changes what is committed. A non-numeric entry throws in Convert.ToInt32
                         // and passes without this check.
-                        if (Convert.ToInt32(e.Entry) > (Convert.ToInt32(workbookView1.ActiveWorkbook.Worksheets[1].Cells["_VijekProjekta"].Value) +11))
+                        if (Convert.ToInt32(e.Entry) >= (Convert.ToInt32(workbookView1.ActiveWorkbook.Worksheets[1].Cells["_VijekProjekta"].Value) +11))
                         {
                             MessageBox.Show("Vrijednost vremena otplate kredita mora biti manja od " + (Convert.ToInt32(workbookView1.ActiveWorkbook.Worksheets[1].Cells["_VijekProjekta"].Value)+11));
                            e.Entry = (Convert.ToInt32(workbookView1.ActiveWorkbook.Worksheets[1].Cells["_VijekProjekta"].Value) + 10).ToString();
@@ -1463,7 +1464,7 @@ namespace Analiza_projekta
                     if (target.Address == workbookView1.ActiveWorkbook.Worksheets[3].Cells["E8"].Address)
                     {
                         // Same limit for the inverter replacement year in Operating costs E8.
-                        if (Convert.ToInt32(e.Entry) > (Convert.ToInt32(workbookView1.ActiveWorkbook.Worksheets[1].Cells["_VijekProjekta"].Value) + 11))
+                        if (Convert.ToInt32(e.Entry) >= (Convert.ToInt32(workbookView1.ActiveWorkbook.Worksheets[1].Cells["_VijekProjekta"].Value) + 11))
                         {
                             MessageBox.Show("Godina zamjene invertera mora biti manja od " + (Convert.ToInt32(workbookView1.ActiveWorkbook.Worksheets[1].Cells["_VijekProjekta"].Value)+11));
                             e.Entry = (Convert.ToInt32(workbookView1.ActiveWorkbook.Worksheets[1].Cells["_VijekProjekta"].Value) + 10).ToString();
@@ -1755,8 +1756,8 @@ namespace Analiza_projekta
 
                         try
                         {
-                            workbookView1.ActiveWorkbook.Worksheets["Pomocni sheet za Opci"].Cells["FinTablica2"].Copy(workbookView1.ActiveWorkbook.Worksheets[7].Cells[kopirajB], PasteType.Values, PasteOperation.None, false, false);
-                            workbookView1.ActiveWorkbook.Worksheets["Pomocni sheet za Opci"].Cells["FinTablica"].Copy(workbookView1.ActiveWorkbook.Worksheets[4].Cells[kopirajC], PasteType.Values, PasteOperation.None, false, false);
+                            workbookView1.ActiveWorkbook.Worksheets["Pomocni sheet za Opci"].Cells["FinTablica2"].Copy(workbookView1.ActiveWorkbook.Worksheets[7].Cells[kopirajB], PasteType.All, PasteOperation.None, false, false);
+                            workbookView1.ActiveWorkbook.Worksheets["Pomocni sheet za Opci"].Cells["FinTablica"].Copy(workbookView1.ActiveWorkbook.Worksheets[4].Cells[kopirajC], PasteType.All, PasteOperation.None, false, false);
                         }
                         catch
                         { }

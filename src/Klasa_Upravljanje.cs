@@ -13,7 +13,7 @@ namespace Analiza_projekta
     public static class Klasa_Upravljanje
     {
         /// <summary>
-        /// Sets the zoom to koliko plus 10, capped at 400: 150 gives 160 and 395 gives 400.
+        /// Sets the zoom to koliko, capped at 400: 150 gives 150 and 410 gives 400.
         /// </summary>
         public static void ZoomIN(SpreadsheetGear.Windows.Forms.WorkbookView workbookView, int koliko)
         {
@@ -22,11 +22,9 @@ namespace Analiza_projekta
             {
                 SpreadsheetGear.IWorksheetWindowInfo worksheetWindowInfo;
                 worksheetWindowInfo = workbookView.ActiveWorksheetWindowInfo;
-                // Adding 10 to anything above 390 would pass 400, so those values go straight to
-                // the cap.
-                if (koliko <= 390)
+                if (koliko <= 400)
                 {
-                    worksheetWindowInfo.Zoom = koliko + 10;
+                    worksheetWindowInfo.Zoom = koliko;
                 }
                 else
                 {
@@ -39,7 +37,7 @@ namespace Analiza_projekta
             }
         }
         /// <summary>
-        /// Sets the zoom to koliko minus 10, floored at 10: 100 gives 90 and 15 gives 10.
+        /// Sets the zoom to koliko, floored at 10: 100 gives 100 and 5 gives 10.
         /// </summary>
         public static void ZoomOUT(SpreadsheetGear.Windows.Forms.WorkbookView workbookView, int koliko)
         {
@@ -48,11 +46,9 @@ namespace Analiza_projekta
             {
                 SpreadsheetGear.IWorksheetWindowInfo worksheetWindowInfo;
                 worksheetWindowInfo = workbookView.ActiveWorksheetWindowInfo;
-                // Subtracting 10 from anything below 20 would go under 10, so those values go
-                // straight to the floor.
-                if (koliko >= 20)
+                if (koliko >= 10)
                 {
-                    worksheetWindowInfo.Zoom = koliko - 10;
+                    worksheetWindowInfo.Zoom = koliko;
                 }
                 else
                 {

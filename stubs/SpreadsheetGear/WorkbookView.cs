@@ -20,6 +20,7 @@ namespace SpreadsheetGear.Windows.Forms
         private readonly List<ComboBox> dropDowns = new List<ComboBox>();
         private int row, column;
         private string dropDownState;
+        private bool editing;
 
         public WorkbookView()
         {
@@ -33,7 +34,7 @@ namespace SpreadsheetGear.Windows.Forms
             editor.KeyDown += (s, e) =>
             {
                 if (e.KeyCode == Keys.Enter) { e.SuppressKeyPress = true; CommitEdit(); }
-                if (e.KeyCode == Keys.Escape) { e.SuppressKeyPress = true; editor.Visible = false; Focus(); }
+                if (e.KeyCode == Keys.Escape) { e.SuppressKeyPress = true; editor.Visible = editing = false; Focus(); }
             };
         }
 
@@ -59,7 +60,7 @@ namespace SpreadsheetGear.Windows.Forms
                 book = Workbook.Load(value);
                 book.ActiveSheetChanged += (s, e) =>
                 {
-                    editor.Visible = false;
+                    editor.Visible = editing = false;
                     Invalidate();
                     ActiveTabChanged?.Invoke(this, new ActiveTabChangedEventArgs());
                 };
@@ -106,7 +107,7 @@ namespace SpreadsheetGear.Windows.Forms
             CellBeginEdit?.Invoke(this, new CellBeginEditEventArgs());
             editor.Text = text ?? cell.Formula;
             editor.Bounds = CellBounds(row, column);
-            editor.Visible = true;
+            editor.Visible = editing = true;
             editor.Focus();
             editor.SelectionStart = editor.Text.Length;
         }
@@ -114,8 +115,8 @@ namespace SpreadsheetGear.Windows.Forms
         /// <summary>Commits the editor's text: CellEndEdit, then the (perhaps changed) entry goes into the cell.</summary>
         internal void CommitEdit()
         {
-            if (!editor.Visible) return;
-            editor.Visible = false;
+            if (!editing) return;
+            editor.Visible = editing = false;
             Focus();
             var cell = (Range)Sheet.Cells[row, column];
             var args = new CellEndEditEventArgs(cell, editor.Text);
