@@ -11,7 +11,7 @@ namespace SpreadsheetGear.Drawing.Printing
 {
     public class WorkbookPrintDocument : PrintDocument
     {
-        private const float FooterHeight = 20;
+        private const float FooterHeight = 15; // points
         private readonly List<IPrintable> sheets;
         private int sheet, page;
 
@@ -32,10 +32,19 @@ namespace SpreadsheetGear.Drawing.Printing
             var worksheet = (Worksheet)sheets[sheet];
             Size used = SheetPainter.UsedSize(worksheet);
             RectangleF area = e.MarginBounds;
-            // Page units are hundredths of an inch: a point is 100/72 of them, less where the sheet is wider than the page.
-            float scale = Math.Min(100f / 72, area.Width / (float)Math.Max(1, worksheet.Left(used.Width)));
-            int rows = Math.Max(1, (int)((area.Height - FooterHeight) / scale / SheetPainter.RowHeight));
             Graphics g = e.Graphics;
+            // Page units are hundredths of an inch: a point is 100/72 of them.
+            float point = 100f / 72;
+            if (!PrintController.IsPreview)
+            {
+                // A printer's page is drawn in points: in other units Mono places its strings wrongly.
+                g.PageUnit = GraphicsUnit.Point;
+                area = new RectangleF(area.X / point, area.Y / point, area.Width / point, area.Height / point);
+                point = 1;
+            }
+            // Full size, less where the sheet is wider than the page.
+            float scale = Math.Min(point, area.Width / (float)Math.Max(1, worksheet.Left(used.Width)));
+            int rows = Math.Max(1, (int)((area.Height - FooterHeight * point) / scale / SheetPainter.RowHeight));
             GraphicsState state = g.Save();
             g.SetClip(new RectangleF(area.X, area.Y, area.Width, rows * SheetPainter.RowHeight * scale));
             g.TranslateTransform(area.X, area.Y);
@@ -43,7 +52,7 @@ namespace SpreadsheetGear.Drawing.Printing
             SheetPainter.Paint(g, worksheet, page * rows, 0, rows, used.Width, false, !worksheet.BlackAndWhite);
             g.Restore(state);
             using (var font = new Font(FontFamily.GenericSansSerif, 8))
-                g.DrawString(worksheet.LeftFooter, font, Brushes.Black, area.Left, area.Bottom - FooterHeight / 2);
+                g.DrawString(worksheet.LeftFooter, font, Brushes.Black, area.Left, area.Bottom - FooterHeight * point / 2);
             if (++page * rows >= used.Height)
             {
                 sheet++;

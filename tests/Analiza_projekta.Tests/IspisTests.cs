@@ -22,6 +22,7 @@ namespace Analiza_projekta.Tests
         {
             var listovi = new List<string>();
             var popis = Polje<List<IPrintable>>(dokument, "sheets");
+            dokument.PrintController = new PreviewPrintController();
             dokument.PrintPage += (s, e) => listovi.Add(((IWorksheet)popis[Polje<int>(dokument, "sheet")]).Name);
             Pozovi(dokument, "OnBeginPrint", new PrintEventArgs());
             var slike = new List<Bitmap>();
