@@ -922,6 +922,11 @@ namespace Analiza_projekta
             {
                 Klasa_PovezivanjeXML.SpremiXML(workbookView1, pathSpremanje);
             }
+            catch (Exception ex)
+            {
+                if (Klasa_Eventi.jezik == 0) MessageBox.Show("Parametri nisu spremljeni! " + ex.Message);
+                if (Klasa_Eventi.jezik == 1) MessageBox.Show("Parameters were not saved! " + ex.Message);
+            }
             finally
             {
                 workbookView1.ReleaseLock();
@@ -938,7 +943,8 @@ namespace Analiza_projekta
         {
             pathOtvaranje = openFileDialog1.FileName.ToString();
             workbookView1.GetLock();
-            // Otkljucaj runs before loading; Zakljucaj follows at the end of the rebuild.
+            // Otkljucaj runs before loading; Zakljucaj follows at the end of the rebuild, or in
+            // its catch when a step of the rebuild fails.
             Klasa_Zakljucavanje.Otkljucaj(workbookView1);
             try
             {
@@ -1208,7 +1214,11 @@ namespace Analiza_projekta
 
             }
           catch
-            { }
+            {
+                Klasa_Zakljucavanje.Zakljucaj(workbookView1);
+                if (Klasa_Eventi.jezik == 0) MessageBox.Show("Neodgovarajući dokument!");
+                if (Klasa_Eventi.jezik == 1) MessageBox.Show("Improper document!");
+            }
             workbookView1.ReleaseLock();
 
         }
@@ -1270,9 +1280,11 @@ namespace Analiza_projekta
         #region INFO,IZLAZ,LOGO
         public void infoBtn_Click(object sender, EventArgs e)
         {
-            FormaPomoc pomoc = new FormaPomoc();
-            pomoc.ShowDialog();
-            pomoc.StartPosition = FormStartPosition.CenterScreen; 
+            using (FormaPomoc pomoc = new FormaPomoc())
+            {
+                pomoc.StartPosition = FormStartPosition.CenterScreen;
+                pomoc.ShowDialog();
+            }
         }
         /// <summary>
         /// Opens the site in the default browser, the Croatian page when jezik is 0. A failure to

@@ -58,11 +58,11 @@ namespace Analiza_projekta
             {
                 for (int i = 0; reader.Read(); )
                 {
-                    // The index only advances on text nodes. So the root's name at index 0 is
-                    // overwritten by the first parameter element, and an element with empty text
-                    // is overwritten by the next one. Past 200 entries the array write throws, the
+                    // The index only advances on text nodes and on empty elements, which stand
+                    // for an empty value. So the root's name at index 0 is overwritten by the
+                    // first parameter element. Past 200 entries the array write throws, the
                     // catch swallows it, and the extra entries are dropped.
-                    try { switch (reader.NodeType) { case XmlNodeType.Element: crt[i] = Convert.ToString(reader.Name); break; case XmlNodeType.Text: low[i++] = Convert.ToString(reader.Value); break; } }
+                    try { switch (reader.NodeType) { case XmlNodeType.Element: crt[i] = Convert.ToString(reader.Name); if (reader.IsEmptyElement) low[i++] = ""; break; case XmlNodeType.Text: low[i++] = Convert.ToString(reader.Value); break; } }
                     catch { }
                 }
                 SpreadsheetGear.INames n = workbookView1.ActiveWorkbook.Names;

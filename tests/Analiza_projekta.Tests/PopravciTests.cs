@@ -93,19 +93,24 @@ namespace Analiza_projekta.Tests
                     pogled.CommitEdit();
                     pogled.Choose((SpreadsheetGear.Shape)knjiga.Worksheets[3].Shapes["Drop Down 2"], 2);
                     knjiga.Worksheets[0].Cells["E16"].Value = "0.6";
+                    knjiga.Worksheets[0].Cells["E6"].Value = "";
                     Polje<SaveFileDialog>(forma, "saveFileDialog1").FileName = put;
                     ZatvaraPoruke(() => Pozovi(forma, "SaveALLbtn_Click", null, EventArgs.Empty));
                     Pozovi(forma, "saveFileDialog1_FileOk", null, new CancelEventArgs());
+                    Polje<SaveFileDialog>(forma, "saveFileDialog1").FileName = Path.Combine(put, "nema.xml");
+                    Assert.Equal(1, ZatvaraPoruke(() => Pozovi(forma, "saveFileDialog1_FileOk", null, new CancelEventArgs())));
 
                     pogled.Choose((SpreadsheetGear.Shape)knjiga.Worksheets[1].Shapes["Drop Down 4"], 1);
                     pogled.Choose((SpreadsheetGear.Shape)knjiga.Worksheets[3].Shapes["Drop Down 2"], 0);
                     pogled.Choose((SpreadsheetGear.Shape)knjiga.Worksheets[1].Shapes["Drop Down 3"], 0);
                     knjiga.Worksheets[0].Unprotect(Klasa_Eventi.lozinka);
                     knjiga.Worksheets[0].Cells["E16"].Value = "0.5";
+                    knjiga.Worksheets[0].Cells["E6"].Value = "Drugi projekt";
 
                     Polje<OpenFileDialog>(forma, "openFileDialog1").FileName = put;
                     Pozovi(forma, "openFileDialog1_FileOk", null, new CancelEventArgs());
                     Assert.Equal(0.6, knjiga.Worksheets[0].Cells["E16"].Value);
+                    Assert.Null(knjiga.Worksheets[0].Cells["E6"].Value);
                     Assert.Equal(25.0, knjiga.Worksheets[1].Cells["E7"].Value);
                     Assert.Equal(350.0, knjiga.Worksheets[1].Cells["H9"].Value);
                     Assert.Equal("Potrebna bruto površina", knjiga.Worksheets[3].Cells["C12"].Value);
