@@ -22,23 +22,23 @@ namespace Analiza_projekta
         {
             workbookView.GetLock();                 // lockanje workbooka
 
-            // Any exception, such as an unknown sheet name, is caught silently: no preview appears
-            // and nothing is reported. The finally block still releases the lock.
+            // Any exception, such as an unknown sheet name, is reported in a message instead of
+            // the preview. The finally block still releases the lock.
             try
             {
                 using (WorkbookPrintDocument document =
                     AdvancedPrinting.CreatePrintDocument(workbookView))
+                using (CustomPrintPreviewDialog printPreview =
+                    new CustomPrintPreviewDialog())
                 {
-                    CustomPrintPreviewDialog printPreview =
-                        new CustomPrintPreviewDialog();
                     printPreview.Document = document;
                     // ShowDialog blocks until the preview is closed, so the document is disposed
                     // only after that.
                     printPreview.ShowDialog();
                 }
             }
-            catch
-            { }
+            catch (System.Exception ex)
+            { System.Windows.Forms.MessageBox.Show(ex.Message); }
             finally
             {
                 workbookView.ReleaseLock();         // unlockanje workbooka
@@ -54,55 +54,60 @@ namespace Analiza_projekta
             // open.
             workbookView1.GetLock();                // lockanje workbooka
 
-            IWorksheet worksheet44 = workbookView1.ActiveWorkbook.Worksheets[4];
-            IPageSetup pageSetup11 = worksheet44.PageSetup;
+            try
+            {
+                IWorksheet worksheet44 = workbookView1.ActiveWorkbook.Worksheets[4];
+                IPageSetup pageSetup11 = worksheet44.PageSetup;
 
-            // Quality settings are applied by position (zero-based indices 5 to 7), while the
-            // print list below picks sheets by name, so reordering the workbook changes which
-            // sheets get them. They change the workbook's own page setup and remain after the
-            // preview closes.
-            IWorksheet worksheet = workbookView1.ActiveWorkbook.Worksheets[5];
-            IPageSetup pageSetup = worksheet.PageSetup;
+                // Quality settings are applied by position (zero-based indices 5 to 7), while the
+                // print list below picks sheets by name, so reordering the workbook changes which
+                // sheets get them. They change the workbook's own page setup and remain after the
+                // preview closes.
+                IWorksheet worksheet = workbookView1.ActiveWorkbook.Worksheets[5];
+                IPageSetup pageSetup = worksheet.PageSetup;
 
-            //print quality
-            pageSetup.BlackAndWhite = false;
-            pageSetup.PrintQuality = 0;
-            pageSetup.PrintQualityVertical = 0;
-            pageSetup.Draft = false;
+                //print quality
+                pageSetup.BlackAndWhite = false;
+                pageSetup.PrintQuality = 0;
+                pageSetup.PrintQualityVertical = 0;
+                pageSetup.Draft = false;
 
-            IWorksheet worksheet2 = workbookView1.ActiveWorkbook.Worksheets[6];
-            IPageSetup pageSetup2 = worksheet2.PageSetup;
+                IWorksheet worksheet2 = workbookView1.ActiveWorkbook.Worksheets[6];
+                IPageSetup pageSetup2 = worksheet2.PageSetup;
 
-            //print quality
-            pageSetup2.BlackAndWhite = false;
-            pageSetup2.PrintQuality = 0;
-            pageSetup2.PrintQualityVertical = 0;
-            pageSetup2.Draft = false;
+                //print quality
+                pageSetup2.BlackAndWhite = false;
+                pageSetup2.PrintQuality = 0;
+                pageSetup2.PrintQualityVertical = 0;
+                pageSetup2.Draft = false;
 
-            IWorksheet worksheet3 = workbookView1.ActiveWorkbook.Worksheets[7];
-            IPageSetup pageSetup3 = worksheet3.PageSetup;
+                IWorksheet worksheet3 = workbookView1.ActiveWorkbook.Worksheets[7];
+                IPageSetup pageSetup3 = worksheet3.PageSetup;
 
-            //print quality
-            pageSetup3.BlackAndWhite = false;
-            pageSetup3.PrintQuality = 0;
-            pageSetup3.PrintQualityVertical = 0;
-            pageSetup3.Draft = false;
-            List<IPrintable> sheets = new List<IPrintable>();   // stvaranje liste dokumenata za printanje
+                //print quality
+                pageSetup3.BlackAndWhite = false;
+                pageSetup3.PrintQuality = 0;
+                pageSetup3.PrintQualityVertical = 0;
+                pageSetup3.Draft = false;
+                List<IPrintable> sheets = new List<IPrintable>();   // stvaranje liste dokumenata za printanje
 
-            // This is stored in a public static field, so it stays reachable after this call
-            // returns.
-            workbook = workbookView1.ActiveWorkbook;
+                // This is stored in a public static field, so it stays reachable after this call
+                // returns.
+                workbook = workbookView1.ActiveWorkbook;
 
-            // Pages print in the order the sheets are added here.
-            sheets.Add(workbookView1.ActiveWorkbook.Worksheets["Ulazni 1"]);
-            sheets.Add(workbookView1.ActiveWorkbook.Worksheets["Ulazni 2"]);
-            sheets.Add(workbookView1.ActiveWorkbook.Worksheets["Izlazni 1"]);
+                // Pages print in the order the sheets are added here.
+                sheets.Add(workbookView1.ActiveWorkbook.Worksheets["Ulazni 1"]);
+                sheets.Add(workbookView1.ActiveWorkbook.Worksheets["Ulazni 2"]);
+                sheets.Add(workbookView1.ActiveWorkbook.Worksheets["Izlazni 1"]);
 
-            WorkbookPrintDocument document = new WorkbookPrintDocument(sheets);
+                WorkbookPrintDocument document = new WorkbookPrintDocument(sheets);
 
-            workbookView1.ReleaseLock();            // unlockanje workbooka
-
-            return document;
+                return document;
+            }
+            finally
+            {
+                workbookView1.ReleaseLock();        // unlockanje workbooka
+            }
         }
         #endregion
 
@@ -111,20 +116,20 @@ namespace Analiza_projekta
         {
             workbookView.GetLock();                 // lockanje workbooka
 
-            // Any exception here is swallowed in the same way as in CustomPrintPreview.
+            // Any exception here is reported in the same way as in CustomPrintPreview.
             try
             {
                 using (WorkbookPrintDocument document =
                     AdvancedPrinting.CreatePrintDocument3(workbookView))
+                using (CustomPrintPreviewDialog3 printPreview =
+                    new CustomPrintPreviewDialog3())
                 {
-                    CustomPrintPreviewDialog3 printPreview =
-                        new CustomPrintPreviewDialog3();
                     printPreview.Document = document;
                     printPreview.ShowDialog();
                 }
             }
-            catch
-            { }
+            catch (System.Exception ex)
+            { System.Windows.Forms.MessageBox.Show(ex.Message); }
             finally
             {
                 workbookView.ReleaseLock();         // unlockanje workbooka
@@ -137,30 +142,35 @@ namespace Analiza_projekta
         {
             workbookView1.GetLock();                // lockanje workbooka
 
-            IWorksheet worksheet44 = workbookView1.ActiveWorkbook.Worksheets[1];
-
-            List<IPrintable> sheets = new List<IPrintable>();   // stvaranje liste dokumenata za printanje
-
-            workbook3 = workbookView1.ActiveWorkbook;
-
-            // Only jezik equal to 0 selects the Pomoć sheets. Any other value selects the Help
-            // sheets.
-            if (Klasa_Eventi.jezik == 0)
+            try
             {
-                sheets.Add(workbookView1.ActiveWorkbook.Worksheets["Pomoć_1"]);
-                sheets.Add(workbookView1.ActiveWorkbook.Worksheets["Pomoć_2"]);
+                IWorksheet worksheet44 = workbookView1.ActiveWorkbook.Worksheets[1];
+
+                List<IPrintable> sheets = new List<IPrintable>();   // stvaranje liste dokumenata za printanje
+
+                workbook3 = workbookView1.ActiveWorkbook;
+
+                // Only jezik equal to 0 selects the Pomoć sheets. Any other value selects the Help
+                // sheets.
+                if (Klasa_Eventi.jezik == 0)
+                {
+                    sheets.Add(workbookView1.ActiveWorkbook.Worksheets["Pomoć_1"]);
+                    sheets.Add(workbookView1.ActiveWorkbook.Worksheets["Pomoć_2"]);
+                }
+                else
+                {
+                    sheets.Add(workbookView1.ActiveWorkbook.Worksheets["Help_1"]);
+                    sheets.Add(workbookView1.ActiveWorkbook.Worksheets["Help_2"]);
+                }
+
+                WorkbookPrintDocument document = new WorkbookPrintDocument(sheets);
+
+                return document;
             }
-            else
+            finally
             {
-                sheets.Add(workbookView1.ActiveWorkbook.Worksheets["Help_1"]);
-                sheets.Add(workbookView1.ActiveWorkbook.Worksheets["Help_2"]);
+                workbookView1.ReleaseLock();        // unlockanje workbooka
             }
-
-            WorkbookPrintDocument document = new WorkbookPrintDocument(sheets);
-
-            workbookView1.ReleaseLock();            // unlockanje workbooka
-
-            return document;
         }
         #endregion
     } //class AdvancedPrinting
