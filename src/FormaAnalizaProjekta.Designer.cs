@@ -21,10 +21,10 @@ namespace Analiza_projekta
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormaAnalizaProjekta));
             this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.toolStripMenuItem4 = new System.Windows.Forms.ToolStripMenuItem();
-            this.printajToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.pretpregledToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator5 = new System.Windows.Forms.ToolStripSeparator();
             this.toolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
-            this.spremiToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.otvoriToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
             this.toolStripMenuItem3 = new System.Windows.Forms.ToolStripMenuItem();
             this.undoctrlZToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -102,10 +102,10 @@ namespace Analiza_projekta
             // 
             this.contextMenuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolStripMenuItem4,
-            this.printajToolStripMenuItem,
+            this.pretpregledToolStripMenuItem,
             this.toolStripSeparator5,
             this.toolStripMenuItem2,
-            this.spremiToolStripMenuItem,
+            this.otvoriToolStripMenuItem,
             this.toolStripSeparator1,
             this.toolStripMenuItem3,
             this.toolStripSeparator2,
@@ -126,14 +126,14 @@ namespace Analiza_projekta
             this.toolStripMenuItem4.Text = "Ispis";
             this.toolStripMenuItem4.Click += new System.EventHandler(this.toolStripMenuItem4_Click);
             // 
-            // printajToolStripMenuItem
+            // pretpregledToolStripMenuItem
             // 
-            this.printajToolStripMenuItem.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.printajToolStripMenuItem.Image = global::Analiza_projekta.Properties.Resources.Preview_64;
-            this.printajToolStripMenuItem.Name = "printajToolStripMenuItem";
-            this.printajToolStripMenuItem.Size = new System.Drawing.Size(195, 24);
-            this.printajToolStripMenuItem.Text = "Pretpregled ispisa";
-            this.printajToolStripMenuItem.Click += new System.EventHandler(this.printajToolStripMenuItem_Click);
+            this.pretpregledToolStripMenuItem.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.pretpregledToolStripMenuItem.Image = global::Analiza_projekta.Properties.Resources.Preview_64;
+            this.pretpregledToolStripMenuItem.Name = "pretpregledToolStripMenuItem";
+            this.pretpregledToolStripMenuItem.Size = new System.Drawing.Size(195, 24);
+            this.pretpregledToolStripMenuItem.Text = "Pretpregled ispisa";
+            this.pretpregledToolStripMenuItem.Click += new System.EventHandler(this.pretpregledToolStripMenuItem_Click);
             // 
             // toolStripSeparator5
             // 
@@ -149,14 +149,14 @@ namespace Analiza_projekta
             this.toolStripMenuItem2.Text = "Spremi";
             this.toolStripMenuItem2.Click += new System.EventHandler(this.toolStripMenuItem2_Click);
             // 
-            // spremiToolStripMenuItem
+            // otvoriToolStripMenuItem
             // 
-            this.spremiToolStripMenuItem.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.spremiToolStripMenuItem.Image = global::Analiza_projekta.Properties.Resources.open_folder;
-            this.spremiToolStripMenuItem.Name = "spremiToolStripMenuItem";
-            this.spremiToolStripMenuItem.Size = new System.Drawing.Size(195, 24);
-            this.spremiToolStripMenuItem.Text = "Otvori";
-            this.spremiToolStripMenuItem.Click += new System.EventHandler(this.spremiToolStripMenuItem_Click);
+            this.otvoriToolStripMenuItem.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.otvoriToolStripMenuItem.Image = global::Analiza_projekta.Properties.Resources.open_folder;
+            this.otvoriToolStripMenuItem.Name = "otvoriToolStripMenuItem";
+            this.otvoriToolStripMenuItem.Size = new System.Drawing.Size(195, 24);
+            this.otvoriToolStripMenuItem.Text = "Otvori";
+            this.otvoriToolStripMenuItem.Click += new System.EventHandler(this.otvoriToolStripMenuItem_Click);
             // 
             // toolStripSeparator1
             // 
@@ -493,7 +493,7 @@ namespace Analiza_projekta
             this.printBtn.TextAlign = System.Drawing.ContentAlignment.BottomRight;
             this.printBtn.UseVisualStyleBackColor = false;
             this.printBtn.Click += new System.EventHandler(this.printBtn_Click);
-            this.printBtn.MouseEnter += new System.EventHandler(this.printBtn_MouseHover);
+            this.printBtn.MouseEnter += new System.EventHandler(this.printBtn_MouseEnter);
             this.printBtn.MouseLeave += new System.EventHandler(this.printBtn_MouseLeave);
             // 
             // group3
@@ -531,7 +531,7 @@ namespace Analiza_projekta
             this.SaveBtn.TextAlign = System.Drawing.ContentAlignment.BottomRight;
             this.SaveBtn.UseVisualStyleBackColor = false;
             this.SaveBtn.Click += new System.EventHandler(this.SaveALLbtn_Click);
-            this.SaveBtn.MouseEnter += new System.EventHandler(this.button1_MouseEnter);
+            this.SaveBtn.MouseEnter += new System.EventHandler(this.SaveBtn_MouseEnter);
             this.SaveBtn.MouseLeave += new System.EventHandler(this.SaveBtn_MouseLeave);
             // 
             // OpeNbtn
@@ -554,7 +554,7 @@ namespace Analiza_projekta
             this.OpeNbtn.TextAlign = System.Drawing.ContentAlignment.BottomRight;
             this.OpeNbtn.UseVisualStyleBackColor = false;
             this.OpeNbtn.Click += new System.EventHandler(this.OpeNbtn_Click);
-            this.OpeNbtn.MouseEnter += new System.EventHandler(this.OpeNbtn_MouseHover);
+            this.OpeNbtn.MouseEnter += new System.EventHandler(this.OpeNbtn_MouseEnter);
             this.OpeNbtn.MouseLeave += new System.EventHandler(this.OpeNbtn_MouseLeave);
             // 
             // group1
@@ -617,7 +617,7 @@ namespace Analiza_projekta
             this.zoomOUTbtn.Size = new System.Drawing.Size(49, 35);
             this.zoomOUTbtn.TabIndex = 38;
             this.zoomOUTbtn.UseVisualStyleBackColor = false;
-            this.zoomOUTbtn.Click += new System.EventHandler(this.button1_Click);
+            this.zoomOUTbtn.Click += new System.EventHandler(this.zoomOUTbtn_Click);
             this.zoomOUTbtn.MouseEnter += new System.EventHandler(this.zoomOUTbtn_MouseEnter);
             this.zoomOUTbtn.MouseLeave += new System.EventHandler(this.zoomOUTbtn_MouseLeave);
             // 
@@ -657,7 +657,7 @@ namespace Analiza_projekta
             this.normalViewBtn.Size = new System.Drawing.Size(49, 35);
             this.normalViewBtn.TabIndex = 40;
             this.normalViewBtn.UseVisualStyleBackColor = false;
-            this.normalViewBtn.Click += new System.EventHandler(this.button3_Click);
+            this.normalViewBtn.Click += new System.EventHandler(this.normalViewBtn_Click);
             this.normalViewBtn.MouseEnter += new System.EventHandler(this.normalViewBtn_MouseEnter);
             this.normalViewBtn.MouseLeave += new System.EventHandler(this.normalViewBtn_MouseLeave);
             // 
@@ -698,8 +698,8 @@ namespace Analiza_projekta
             this.zoomINbtn.Size = new System.Drawing.Size(49, 35);
             this.zoomINbtn.TabIndex = 39;
             this.zoomINbtn.UseVisualStyleBackColor = false;
-            this.zoomINbtn.Click += new System.EventHandler(this.button2_Click);
-            this.zoomINbtn.MouseEnter += new System.EventHandler(this.zoomINbtn_Enter);
+            this.zoomINbtn.Click += new System.EventHandler(this.zoomINbtn_Click);
+            this.zoomINbtn.MouseEnter += new System.EventHandler(this.zoomINbtn_MouseEnter);
             this.zoomINbtn.MouseLeave += new System.EventHandler(this.zoomINbtn_MouseLeave);
             // 
             // group6
@@ -795,7 +795,7 @@ namespace Analiza_projekta
             this.button3.TabIndex = 82;
             this.button3.TextAlign = System.Drawing.ContentAlignment.BottomRight;
             this.button3.UseVisualStyleBackColor = false;
-            this.button3.Click += new System.EventHandler(this.button3_Click_1);
+            this.button3.Click += new System.EventHandler(this.button3_Click);
             this.button3.MouseEnter += new System.EventHandler(this.button3_MouseEnter);
             this.button3.MouseLeave += new System.EventHandler(this.button3_MouseLeave);
             // 
@@ -1013,10 +1013,10 @@ namespace Analiza_projekta
         private System.Windows.Forms.GroupBox spliterLinija;
         private System.Windows.Forms.SaveFileDialog saveFileDialog1;
         private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
-        private System.Windows.Forms.ToolStripMenuItem printajToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem pretpregledToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem printPreviewToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem ispisToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem spremiToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem otvoriToolStripMenuItem;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
         private System.Windows.Forms.ToolStripMenuItem pomoćToolStripMenuItem;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator3;

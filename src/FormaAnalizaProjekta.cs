@@ -358,8 +358,8 @@ namespace Analiza_projekta
 
             // MouseMove is also routed to the wheel handler, so moving the mouse with a modifier
             // key held reapplies the current zoom.
-            this.MouseMove += new MouseEventHandler(panel1_MouseWheel);
-            this.MouseWheel += new MouseEventHandler(panel1_MouseWheel);
+            this.MouseMove += new MouseEventHandler(FormaAnalizaProjekta_MouseWheel);
+            this.MouseWheel += new MouseEventHandler(FormaAnalizaProjekta_MouseWheel);
             this.KeyDown += new KeyEventHandler(FormaAnalizaProjekta_KeyDown);
             // KeyPreview lets the form's key handlers see keys before the workbook view does. The
             // clipboard and copy-key handling depend on that.
@@ -592,7 +592,7 @@ namespace Analiza_projekta
         /// zoomINbtn's click handler. Adds 10 up to 400. A click that finds 400 disables the button
         /// and leaves the zoom there.
         /// </summary>
-        private void button2_Click(object sender, EventArgs e)
+        private void zoomINbtn_Click(object sender, EventArgs e)
         {
             zoomOUTbtn.Enabled = true;
             if (zumiranje <= 390)
@@ -611,7 +611,7 @@ namespace Analiza_projekta
         /// zoomOUTbtn's click handler. Subtracts 10 down to 10. A click that finds the zoom below
         /// 20 disables the button.
         /// </summary>
-        private void button1_Click(object sender, EventArgs e)
+        private void zoomOUTbtn_Click(object sender, EventArgs e)
         {
             Klasa_Upravljanje.ZoomIN(workbookView1, 100);
             zoomINbtn.Enabled = true;
@@ -631,7 +631,7 @@ namespace Analiza_projekta
         /// <summary>
         /// normalViewBtn's click handler: returns to 100 % with both zoom buttons enabled.
         /// </summary>
-        private void button3_Click(object sender, EventArgs e)
+        private void normalViewBtn_Click(object sender, EventArgs e)
         {
             workbookView1.GetLock();
             workbookView1.ReleaseLock();
@@ -671,16 +671,15 @@ namespace Analiza_projekta
         }
 
         /// <summary>
-        /// Wired to printBtn's MouseEnter, not MouseHover, so it pairs with printBtn_MouseLeave.
         /// Every grow by faktor on enter must be matched by the same shrink on leave, or the
         /// button's size drifts.
         /// </summary>
-        private void printBtn_MouseHover(object sender, EventArgs e)
+        private void printBtn_MouseEnter(object sender, EventArgs e)
         {
             printBtn.Size = new Size((int)(printBtn.Width+faktor), (int)(printBtn.Height+faktor));
         }
 
-        private void OpeNbtn_MouseHover(object sender, EventArgs e)
+        private void OpeNbtn_MouseEnter(object sender, EventArgs e)
         {
             OpeNbtn.Size = new Size((int)(OpeNbtn.Width+faktor), (int)(OpeNbtn.Height+faktor));
         }
@@ -705,10 +704,7 @@ namespace Analiza_projekta
             normalViewBtn.Size = new Size((int)(normalViewBtn.Width+faktor), (int)(normalViewBtn.Height+faktor));
         }
 
-        /// <summary>
-        /// Wired to zoomINbtn.MouseEnter despite its name.
-        /// </summary>
-        private void zoomINbtn_Enter(object sender, EventArgs e)
+        private void zoomINbtn_MouseEnter(object sender, EventArgs e)
         {
             zoomINbtn.Size = new Size((int)(zoomINbtn.Width+faktor), (int)(zoomINbtn.Height+faktor));
         }
@@ -726,7 +722,7 @@ namespace Analiza_projekta
         /// <summary>
         /// SaveBtn's MouseEnter handler.
         /// </summary>
-        private void button1_MouseEnter(object sender, EventArgs e)
+        private void SaveBtn_MouseEnter(object sender, EventArgs e)
         {
             SaveBtn.Size = new Size((int)(SaveBtn.Width + faktor), (int)(SaveBtn.Height + faktor));
         }
@@ -1228,7 +1224,7 @@ namespace Analiza_projekta
         /// limit. Any other event with a modifier held, such as a mouse move with Delta 0,
         /// reapplies zumiranje.
         /// </summary>
-        private void panel1_MouseWheel(object sender, System.Windows.Forms.MouseEventArgs e)
+        private void FormaAnalizaProjekta_MouseWheel(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             if (Control.ModifierKeys != Keys.None)
             {
@@ -1334,10 +1330,10 @@ namespace Analiza_projekta
         }
 
         /// <summary>
-        /// spremiToolStripMenuItem is the "Otvori"/"Load" item despite its name; it forwards to
+        /// otvoriToolStripMenuItem is the "Otvori"/"Load" item; it forwards to
         /// OpeNbtn.
         /// </summary>
-        private void spremiToolStripMenuItem_Click(object sender, EventArgs e)
+        private void otvoriToolStripMenuItem_Click(object sender, EventArgs e)
         {
             OpeNbtn.PerformClick();
         }
@@ -1887,10 +1883,9 @@ namespace Analiza_projekta
         }
 
         /// <summary>
-        /// button3_Click_1 belongs to the undo button (button3); button3_Click belongs to
-        /// normalViewBtn.
+        /// button3 is the undo button.
         /// </summary>
-        private void button3_Click_1(object sender, EventArgs e)
+        private void button3_Click(object sender, EventArgs e)
         {
             workbookView1.GetLock(); try
             {
@@ -1989,9 +1984,9 @@ namespace Analiza_projekta
         }
 
         /// <summary>
-        /// printajToolStripMenuItem is the print preview item.
+        /// pretpregledToolStripMenuItem is the print preview item.
         /// </summary>
-        private void printajToolStripMenuItem_Click(object sender, EventArgs e)
+        private void pretpregledToolStripMenuItem_Click(object sender, EventArgs e)
         {
             PretpregledBtn.PerformClick();
         }

@@ -56,7 +56,7 @@ namespace Analiza_projekta.Tests
                 Upisi(pogled, "E8", "2");
                 Assert.Equal(2277.6, (double)knjiga.Worksheets[1].Cells["I8"].Value, 6);
                 Assert.NotEqual(irr, knjiga.Worksheets[4].Cells["F56"].Value);
-                Pozovi(forma, "button3_Click_1", null, EventArgs.Empty);
+                Pozovi(forma, "button3_Click", null, EventArgs.Empty);
                 Assert.Equal(1.0, knjiga.Worksheets[0].Cells["E8"].Value);
                 Assert.Equal(irr, knjiga.Worksheets[4].Cells["F56"].Value);
                 Pozovi(forma, "button4_Click", null, EventArgs.Empty);
@@ -191,7 +191,7 @@ namespace Analiza_projekta.Tests
                 Assert.Equal(3.4 / 7.5 * 1000 * 1.02, (double)prihodi.Cells["H9"].Value, 6);
                 Odaberi(pogled, 1, "Drop Down 4", 0);
                 Assert.Equal(350.0, prihodi.Cells["H9"].Value);
-                Pozovi(forma, "button3_Click_1", null, EventArgs.Empty);
+                Pozovi(forma, "button3_Click", null, EventArgs.Empty);
                 Assert.Equal(2.0, prihodi.Cells["_NacinUnosa"].Value);
             }
         }

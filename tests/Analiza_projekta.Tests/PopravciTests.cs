@@ -33,11 +33,11 @@ namespace Analiza_projekta.Tests
             using (var forma = Forma())
             {
                 WorkbookView pogled = Pogled(forma);
-                Pozovi(forma, "button2_Click", null, EventArgs.Empty);
+                Pozovi(forma, "zoomINbtn_Click", null, EventArgs.Empty);
                 Assert.Equal(110, pogled.ActiveWorksheetWindowInfo.Zoom);
                 Assert.Equal("Zoom: 110%", Polje<TextBox>(forma, "ZoomTxtBx").Text);
-                Pozovi(forma, "button1_Click", null, EventArgs.Empty);
-                Pozovi(forma, "button1_Click", null, EventArgs.Empty);
+                Pozovi(forma, "zoomOUTbtn_Click", null, EventArgs.Empty);
+                Pozovi(forma, "zoomOUTbtn_Click", null, EventArgs.Empty);
                 Assert.Equal(90, pogled.ActiveWorksheetWindowInfo.Zoom);
                 pogled.ActiveWorkbook.Worksheets[2].Select();
                 Assert.Equal(90, pogled.ActiveWorksheetWindowInfo.Zoom);
