@@ -53,7 +53,7 @@ namespace Analiza_projekta
         public static void OtvoriXML(SpreadsheetGear.Windows.Forms.WorkbookView workbookView1, string filePath)
         {
             Klasa_Eventi.fail = 0;
-            String[] low = new String[200]; String[] crt = new String[200];
+            String[] vrijednosti = new String[200]; String[] imena = new String[200];
             using (XmlReader reader = XmlReader.Create(filePath))
             {
                 for (int i = 0; reader.Read(); )
@@ -62,7 +62,7 @@ namespace Analiza_projekta
                     // for an empty value. So the root's name at index 0 is overwritten by the
                     // first parameter element. Past 200 entries the array write throws, the
                     // catch swallows it, and the extra entries are dropped.
-                    try { switch (reader.NodeType) { case XmlNodeType.Element: crt[i] = Convert.ToString(reader.Name); if (reader.IsEmptyElement) low[i++] = ""; break; case XmlNodeType.Text: low[i++] = Convert.ToString(reader.Value); break; } }
+                    try { switch (reader.NodeType) { case XmlNodeType.Element: imena[i] = reader.Name; if (reader.IsEmptyElement) vrijednosti[i++] = ""; break; case XmlNodeType.Text: vrijednosti[i++] = reader.Value; break; } }
                     catch { }
                 }
                 SpreadsheetGear.INames n = workbookView1.ActiveWorkbook.Names;
@@ -75,8 +75,8 @@ namespace Analiza_projekta
                         {
                             // If the stored element name is missing or is not a workbook name, the
                             // lookup throws and is ignored, but br still advances.
-                            SpreadsheetGear.IRange rn = n[crt[br]].RefersToRange;
-                            rn.Value = low[br];
+                            SpreadsheetGear.IRange rn = n[imena[br]].RefersToRange;
+                            rn.Value = vrijednosti[br];
                         }
                         catch
                         {

@@ -73,7 +73,7 @@ namespace Analiza_projekta
                 worksheetWindowInfo = workbookView.ActiveWorksheetWindowInfo;
                 if (koliko > 390) { koliko = 400; }
                 if (koliko < 20) { koliko = 10; }
-                worksheetWindowInfo.Zoom = worksheetWindowInfo.Zoom=koliko;
+                worksheetWindowInfo.Zoom = koliko;
             }
             finally
             {
@@ -92,10 +92,10 @@ namespace Analiza_projekta
                 // The band length is _VijekProjekta plus 11. A value of 10 gives 21, so offsets 0,
                 // 2, 4 up to 20 are shaded, which is 11 rows per sheet. A value that
                 // Convert.ToInt32 cannot read throws before any cell changes.
-                int brojac_dodatnih_GODINA = 11 + System.Convert.ToInt32(workbookView.ActiveWorkbook.Worksheets["Pomocni sheet1"].Cells["_VijekProjekta"].Value);
+                int brojGodina = 11 + System.Convert.ToInt32(workbookView.ActiveWorkbook.Worksheets["Pomocni sheet1"].Cells["_VijekProjekta"].Value);
                 // Stepping by 2 colours only alternate rows. The rows in between keep whatever
                 // fill they already had.
-                for (i = 0; i <= brojac_dodatnih_GODINA - 1; i = i + 2)
+                for (i = 0; i <= brojGodina - 1; i = i + 2)
                 {
                     // Worksheet 4: band starts at row index 8, columns 2 to 7.
                     workbookView.ActiveWorkbook.Worksheets[4].Cells[8 + i, 7].Interior.Color = workbookView.ActiveWorkbook.Worksheets["Pomocni sheet1"].Cells["Plava"].Interior.Color;
@@ -143,11 +143,11 @@ namespace Analiza_projekta
                 // to a fixed end row. Because they are filled after the loop, any row that is both
                 // in the band and in a range ends up with Bijela's fill. With a count of 21, this
                 // start row is 28, the same row as the last shaded one.
-                workbookView.ActiveWorkbook.Worksheets[1].Cells[7 + brojac_dodatnih_GODINA, 6, 32, 9].Interior.Color = workbookView.ActiveWorkbook.Worksheets["Pomocni sheet1"].Cells["Bijela"].Interior.Color;
-                workbookView.ActiveWorkbook.Worksheets[3].Cells[6 + brojac_dodatnih_GODINA, 6, 31, 12].Interior.Color = workbookView.ActiveWorkbook.Worksheets["Pomocni sheet1"].Cells["Bijela"].Interior.Color;
-                workbookView.ActiveWorkbook.Worksheets[4].Cells[8 + brojac_dodatnih_GODINA, 2, 33, 7].Interior.Color = workbookView.ActiveWorkbook.Worksheets["Pomocni sheet1"].Cells["Bijela"].Interior.Color;
-                workbookView.ActiveWorkbook.Worksheets[7].Cells[11 + brojac_dodatnih_GODINA, 1, 36, 7].Interior.Color = workbookView.ActiveWorkbook.Worksheets["Pomocni sheet1"].Cells["Bijela"].Interior.Color;
-                workbookView.ActiveWorkbook.Worksheets[6].Cells[26 + brojac_dodatnih_GODINA, 1, 53, 8].Interior.Color = workbookView.ActiveWorkbook.Worksheets["Pomocni sheet1"].Cells["Bijela"].Interior.Color;
+                workbookView.ActiveWorkbook.Worksheets[1].Cells[7 + brojGodina, 6, 32, 9].Interior.Color = workbookView.ActiveWorkbook.Worksheets["Pomocni sheet1"].Cells["Bijela"].Interior.Color;
+                workbookView.ActiveWorkbook.Worksheets[3].Cells[6 + brojGodina, 6, 31, 12].Interior.Color = workbookView.ActiveWorkbook.Worksheets["Pomocni sheet1"].Cells["Bijela"].Interior.Color;
+                workbookView.ActiveWorkbook.Worksheets[4].Cells[8 + brojGodina, 2, 33, 7].Interior.Color = workbookView.ActiveWorkbook.Worksheets["Pomocni sheet1"].Cells["Bijela"].Interior.Color;
+                workbookView.ActiveWorkbook.Worksheets[7].Cells[11 + brojGodina, 1, 36, 7].Interior.Color = workbookView.ActiveWorkbook.Worksheets["Pomocni sheet1"].Cells["Bijela"].Interior.Color;
+                workbookView.ActiveWorkbook.Worksheets[6].Cells[26 + brojGodina, 1, 53, 8].Interior.Color = workbookView.ActiveWorkbook.Worksheets["Pomocni sheet1"].Cells["Bijela"].Interior.Color;
             }
             finally
             {
