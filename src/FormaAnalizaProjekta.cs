@@ -185,10 +185,7 @@ namespace Analiza_projekta
                 workbookView1.ActiveWorkbook.Worksheets[1].Cells["J6"].Value = "Total income";
                 workbookView1.ActiveWorkbook.Worksheets[1].Cells["G7"].Value = "Year";
 
-                WorkbookView omotac = workbookView1;
-                IWorksheet slist = omotac.ActiveWorkbook.Worksheets[1];
-                IWorksheetWindowInfo slistwinf = slist.WindowInfo;
-                SpreadsheetGear.Shapes.IShapes oShapes = slist.Shapes;
+                SpreadsheetGear.Shapes.IShapes oShapes = workbookView1.ActiveWorkbook.Worksheets[1].Shapes;
                 // Charts are addressed by position in the sheet's shape collection. Reordering
                 // shapes in the workbook changes which chart gets which title.
                 oShapes[1].Chart.ChartTitle.Text = "Electricity purchase price";
@@ -237,32 +234,26 @@ namespace Analiza_projekta
                 workbookView1.ActiveWorkbook.Worksheets[2].Cells["C14"].Value = "Total investment costs";
                 workbookView1.ActiveWorkbook.Worksheets[2].Cells["C17"].Value = "Share of miscellaneous costs";
 
-                omotac = workbookView1;
-                SpreadsheetGear.Shapes.IShapes comShapes = omotac.ActiveWorkbook.Worksheets[2].Shapes;
+                SpreadsheetGear.Shapes.IShapes comShapes = workbookView1.ActiveWorkbook.Worksheets[2].Shapes;
                 comShapes[3].Chart.ChartTitle.Text = "Construction costs";
-                omotac = workbookView1;
-                SpreadsheetGear.Shapes.IShapes oopShapes = omotac.ActiveWorkbook.Worksheets[3].Shapes;
+                SpreadsheetGear.Shapes.IShapes oopShapes = workbookView1.ActiveWorkbook.Worksheets[3].Shapes;
                 oopShapes[0].Chart.ChartTitle.Text = "Annual operating costs";
                 oopShapes[0].Chart.Axes[SpreadsheetGear.Charts.AxisType.Category].HasTitle = true;
                 oopShapes[0].Chart.Axes[SpreadsheetGear.Charts.AxisType.Category].AxisTitle.Text = "yr";
-                omotac = workbookView1;
-                SpreadsheetGear.Shapes.IShapes finShapes = omotac.ActiveWorkbook.Worksheets[4].Shapes;
+                SpreadsheetGear.Shapes.IShapes finShapes = workbookView1.ActiveWorkbook.Worksheets[4].Shapes;
                 finShapes[0].Chart.ChartTitle.Text = "Equity cash flow";
                 finShapes[0].Chart.Axes[SpreadsheetGear.Charts.AxisType.Category].HasTitle = true;
                 finShapes[0].Chart.Axes[SpreadsheetGear.Charts.AxisType.Category].AxisTitle.Text = "yr";
-                omotac = workbookView1;
-                SpreadsheetGear.Shapes.IShapes iuShapes = omotac.ActiveWorkbook.Worksheets["Ulazni 1"].Shapes;
+                SpreadsheetGear.Shapes.IShapes iuShapes = workbookView1.ActiveWorkbook.Worksheets["Ulazni 1"].Shapes;
                 iuShapes[10].Chart.ChartTitle.Text = "Total income";
                 iuShapes[10].Chart.Axes[SpreadsheetGear.Charts.AxisType.Category].HasTitle = true;
                 iuShapes[10].Chart.Axes[SpreadsheetGear.Charts.AxisType.Category].AxisTitle.Text = "yr";
-                omotac = workbookView1;
-                SpreadsheetGear.Shapes.IShapes iduShapes = omotac.ActiveWorkbook.Worksheets["Ulazni 2"].Shapes;
+                SpreadsheetGear.Shapes.IShapes iduShapes = workbookView1.ActiveWorkbook.Worksheets["Ulazni 2"].Shapes;
                 workbookView1.ActiveWorkbook.Worksheets["Ulazni 2"].Cells["B8"].Value = "Construction costs";
                 // The 'Ulazni 2' caption appears twice, in cell B8 and in text shape index 5, so
                 // both are set.
                 iduShapes[5].TextFrame.Characters.Text = "Construction costs";
-                omotac = workbookView1;
-                SpreadsheetGear.Shapes.IShapes izuShapes = omotac.ActiveWorkbook.Worksheets["Izlazni 1"].Shapes;
+                SpreadsheetGear.Shapes.IShapes izuShapes = workbookView1.ActiveWorkbook.Worksheets["Izlazni 1"].Shapes;
                 izuShapes[6].Chart.ChartTitle.Text = "Equity cash flow";
                 izuShapes[6].Chart.Axes[SpreadsheetGear.Charts.AxisType.Category].HasTitle = true;
                 izuShapes[6].Chart.Axes[SpreadsheetGear.Charts.AxisType.Category].AxisTitle.Text = "yr";
@@ -426,7 +417,7 @@ namespace Analiza_projekta
             {
                 if(workbookView1.ActiveWorkbook.Worksheets[1].Cells["_NacinUnosa"].Value.ToString() == "1")
                 {
-                    for (int i = 0; i < 25; i++)
+                    for (int i = 0; i < RucniUnos.Length; i++)
                     {
                         workbookView1.ActiveWorkbook.Worksheets["Pomocni sheet1"].Cells[7 + i, 7].Value = Convert.ToString(RucniUnos[i]);
                     }
@@ -509,33 +500,25 @@ namespace Analiza_projekta
                 {
                     SheetStatusTxtBx.Text = workbookView1.ActiveWorkbook.Worksheets[4].Name; 
                    
-                        IWorkbook workbook = workbookView1.ActiveWorkbook;
-                        IWorksheet worksheet = workbookView1.ActiveWorkbook.Worksheets[4];
-                        worksheet.Select();
+                    workbookView1.ActiveWorkbook.Worksheets[4].Select();
                 }
                 if (sheetStat == 4)
                 {
                     SheetStatusTxtBx.Text = workbookView1.ActiveWorkbook.Worksheets[3].Name;
                    
-                        IWorkbook workbook = workbookView1.ActiveWorkbook;
-                        IWorksheet worksheet = workbookView1.ActiveWorkbook.Worksheets[3];
-                        worksheet.Select();
+                    workbookView1.ActiveWorkbook.Worksheets[3].Select();
                 }
                 if (sheetStat == 3)
                 {
                     SheetStatusTxtBx.Text = workbookView1.ActiveWorkbook.Worksheets[2].Name;
                     
-                        IWorkbook workbook = workbookView1.ActiveWorkbook;
-                        IWorksheet worksheet = workbookView1.ActiveWorkbook.Worksheets[2];
-                        worksheet.Select();
+                    workbookView1.ActiveWorkbook.Worksheets[2].Select();
                 }
                 if (sheetStat == 2)
                 {
                     SheetStatusTxtBx.Text = workbookView1.ActiveWorkbook.Worksheets[1].Name;
                     
-                        IWorkbook workbook = workbookView1.ActiveWorkbook;
-                        IWorksheet worksheet = workbookView1.ActiveWorkbook.Worksheets[1];
-                        worksheet.Select();
+                    workbookView1.ActiveWorkbook.Worksheets[1].Select();
                 }
             }
             finally { workbookView1.ReleaseLock(); }
@@ -555,33 +538,25 @@ namespace Analiza_projekta
                 {
                     SheetStatusTxtBx.Text = workbookView1.ActiveWorkbook.Worksheets[3].Name;
                    
-                        IWorkbook workbook = workbookView1.ActiveWorkbook;
-                        IWorksheet worksheet = workbookView1.ActiveWorkbook.Worksheets[3];
-                        worksheet.Select();
+                    workbookView1.ActiveWorkbook.Worksheets[3].Select();
                 }
                 if (sheetStat == 3)
                 {
                     SheetStatusTxtBx.Text = workbookView1.ActiveWorkbook.Worksheets[2].Name;
                    
-                        IWorkbook workbook = workbookView1.ActiveWorkbook;
-                        IWorksheet worksheet = workbookView1.ActiveWorkbook.Worksheets[2];
-                        worksheet.Select();
+                    workbookView1.ActiveWorkbook.Worksheets[2].Select();
                 }
                 if (sheetStat == 2)
                 {
                     SheetStatusTxtBx.Text = workbookView1.ActiveWorkbook.Worksheets[1].Name;
                     
-                        IWorkbook workbook = workbookView1.ActiveWorkbook;
-                        IWorksheet worksheet = workbookView1.ActiveWorkbook.Worksheets[1];
-                        worksheet.Select();
+                    workbookView1.ActiveWorkbook.Worksheets[1].Select();
                 }
                 if (sheetStat == 1)
                 {
                     SheetStatusTxtBx.Text = workbookView1.ActiveWorkbook.Worksheets[0].Name;
                    
-                        IWorkbook workbook = workbookView1.ActiveWorkbook;
-                        IWorksheet worksheet = workbookView1.ActiveWorkbook.Worksheets[0];
-                        worksheet.Select();
+                    workbookView1.ActiveWorkbook.Worksheets[0].Select();
                 }
             }
             finally
@@ -878,7 +853,6 @@ namespace Analiza_projekta
         /// </summary>
         private void AnalizaProjekta_Shown(object sender, EventArgs e)
         {
-            IWorkbook workbook = workbookView1.ActiveWorkbook;
             workbookView1.GetLock();
             try
             {
@@ -893,7 +867,7 @@ namespace Analiza_projekta
                 group5.Location = new Point((int)(994 * (this.Size.Width / 1205d)), 4);
                 group6.Location = new Point((int)(1106 * (this.Size.Width / 1205d)), 4);
 
-                 for (int i = 0; i < 25; i++)
+                 for (int i = 0; i < RucniUnos.Length; i++)
                  {
                      RucniUnos[i] = Convert.ToDouble(workbookView1.ActiveWorkbook.Worksheets["Pomocni sheet1"].Cells[7 + i, 7].Value);
                  }
@@ -912,8 +886,8 @@ namespace Analiza_projekta
         /// </summary>
         public void saveFileDialog1_FileOk(Object sender, System.ComponentModel.CancelEventArgs e)
         {
-            pathSpremanje = saveFileDialog1.FileName.ToString();
-            IWorkbook workbook = workbookView1.ActiveWorkbook; workbookView1.GetLock();
+            pathSpremanje = saveFileDialog1.FileName;
+            workbookView1.GetLock();
             try
             {
                 Klasa_PovezivanjeXML.SpremiXML(workbookView1, pathSpremanje);
@@ -937,7 +911,7 @@ namespace Analiza_projekta
         /// </summary>
         private void openFileDialog1_FileOk(Object sender, System.ComponentModel.CancelEventArgs e)
         {
-            pathOtvaranje = openFileDialog1.FileName.ToString();
+            pathOtvaranje = openFileDialog1.FileName;
             workbookView1.GetLock();
             // Otkljucaj runs before loading; Zakljucaj follows at the end of the rebuild, or in
             // its catch when a step of the rebuild fails.
@@ -955,7 +929,7 @@ namespace Analiza_projekta
             string zakljucajCelije = "";
             try
             {
-                for (int i = 0; i < 25; i++)
+                for (int i = 0; i < RucniUnos.Length; i++)
                 {
                     // RucniUnos is reloaded from the file's helper column H, so later saves and
                     // rebuilds use the loaded entries.
@@ -1146,13 +1120,13 @@ namespace Analiza_projekta
                 // FinTablica is pasted starting at column C, row 40 + _VijekProjekta.
                 // FinTablica2 goes to sheet index 7 at column B, six rows further down. Example: 9
                 // gives C49 and B55.
-                int temp2 = 40 + Convert.ToInt32(workbookView1.ActiveWorkbook.Worksheets[0].Cells["_VijekProjekta"].Value);
-                string kopirajC = "C" + temp2.ToString();
-                string kopirajB = "B" + (temp2 + 6).ToString();
+                int redFinTablice = 40 + Convert.ToInt32(workbookView1.ActiveWorkbook.Worksheets[0].Cells["_VijekProjekta"].Value);
+                string kopirajC = "C" + redFinTablice.ToString();
+                string kopirajB = "B" + (redFinTablice + 6).ToString();
                 // The chart on Financial analysis sits below the yearly rows: row height of C9
                 // times the number of years, plus 130 points. Example: 15-point rows and 20 years
                 // give Top 430.
-                workbookView1.ActiveWorkbook.Worksheets[4].Shapes[0].Top = Convert.ToDouble(workbookView1.ActiveWorkbook.Worksheets[4].Cells["C9"].RowHeight) * (Convert.ToInt32(workbookView1.ActiveWorkbook.Worksheets[0].Cells["_VijekProjekta"].Value) + 11) + 130;
+                workbookView1.ActiveWorkbook.Worksheets[4].Shapes[0].Top = workbookView1.ActiveWorkbook.Worksheets[4].Cells["C9"].RowHeight * (Convert.ToInt32(workbookView1.ActiveWorkbook.Worksheets[0].Cells["_VijekProjekta"].Value) + 11) + 130;
 
                 // B39:I61 on Financial analysis (zero-based rows 38..60, columns 1..8) is cleared
                 // with an upward shift before the paste. This keeps a table placed for a longer
@@ -1164,10 +1138,10 @@ namespace Analiza_projekta
                 // Shapes on sheet index 7 move up one row height for each step _VijekProjekta is
                 // below 13 (below 15 for Shapes[3]). A value above that moves them down. Example:
                 // 15-point rows and _VijekProjekta 9 put Shapes[0] at 675.3 − 15 × 4 = 615.3.
-                workbookView1.ActiveWorkbook.Worksheets[7].Shapes[0].Top = 675.3 - Convert.ToDouble(workbookView1.ActiveWorkbook.Worksheets[4].Cells["C9"].RowHeight) * (13 - Convert.ToInt32(workbookView1.ActiveWorkbook.Worksheets[0].Cells["_VijekProjekta"].Value));
-                workbookView1.ActiveWorkbook.Worksheets[7].Shapes[2].Top = 628 - Convert.ToDouble(workbookView1.ActiveWorkbook.Worksheets[4].Cells["C9"].RowHeight) * (13 - Convert.ToInt32(workbookView1.ActiveWorkbook.Worksheets[0].Cells["_VijekProjekta"].Value));
-                workbookView1.ActiveWorkbook.Worksheets[7].Shapes[6].Top = 630.8 - Convert.ToDouble(workbookView1.ActiveWorkbook.Worksheets[4].Cells["C9"].RowHeight) * (13 - Convert.ToInt32(workbookView1.ActiveWorkbook.Worksheets[0].Cells["_VijekProjekta"].Value));
-                workbookView1.ActiveWorkbook.Worksheets[7].Shapes[3].Top = 980.5 - Convert.ToDouble(workbookView1.ActiveWorkbook.Worksheets[4].Cells["C9"].RowHeight) * (15 - Convert.ToInt32(workbookView1.ActiveWorkbook.Worksheets[0].Cells["_VijekProjekta"].Value));
+                workbookView1.ActiveWorkbook.Worksheets[7].Shapes[0].Top = 675.3 - workbookView1.ActiveWorkbook.Worksheets[4].Cells["C9"].RowHeight * (13 - Convert.ToInt32(workbookView1.ActiveWorkbook.Worksheets[0].Cells["_VijekProjekta"].Value));
+                workbookView1.ActiveWorkbook.Worksheets[7].Shapes[2].Top = 628 - workbookView1.ActiveWorkbook.Worksheets[4].Cells["C9"].RowHeight * (13 - Convert.ToInt32(workbookView1.ActiveWorkbook.Worksheets[0].Cells["_VijekProjekta"].Value));
+                workbookView1.ActiveWorkbook.Worksheets[7].Shapes[6].Top = 630.8 - workbookView1.ActiveWorkbook.Worksheets[4].Cells["C9"].RowHeight * (13 - Convert.ToInt32(workbookView1.ActiveWorkbook.Worksheets[0].Cells["_VijekProjekta"].Value));
+                workbookView1.ActiveWorkbook.Worksheets[7].Shapes[3].Top = 980.5 - workbookView1.ActiveWorkbook.Worksheets[4].Cells["C9"].RowHeight * (15 - Convert.ToInt32(workbookView1.ActiveWorkbook.Worksheets[0].Cells["_VijekProjekta"].Value));
                 if (Convert.ToInt32(workbookView1.ActiveWorkbook.Worksheets[0].Cells["_NacinUnosa"].Value) == 1)
                 {
                     workbookView1.ActiveWorkbook.Worksheets[1].Cells[7, 7, 31, 7].FormulaR1C1 = "=IF(RC[-1] > R7C5; 'Pomocni sheet1'!R1C2; IF(R10C5 = 'Pomocni sheet1'!R9C2; 'Pomocni sheet1'!RC8; IF(R10C5 ='Pomocni sheet1'!R10C2; 'Pomocni sheet1'!RC9; 'Pomocni sheet1'!RC10 ) ))";
@@ -1705,7 +1679,7 @@ namespace Analiza_projekta
                     // user returns to manual input.
                     if (modelPrije == 1)
                     {
-                        for (int i = 0; i < 25; i++)
+                        for (int i = 0; i < RucniUnos.Length; i++)
                         {
                             workbookView1.ActiveWorkbook.Worksheets["Pomocni sheet1"].Cells[7 + i, 7].Value = Convert.ToString(RucniUnos[i]);
                         }
@@ -1732,24 +1706,24 @@ namespace Analiza_projekta
 
                     try
                     {
-                        int temp2 = 40 + Convert.ToInt32(workbookView1.ActiveWorkbook.Worksheets[0].Cells["_VijekProjekta"].Value);
-                        string kopirajC = "C" + temp2.ToString();
-                        string kopirajB = "B" + (temp2 + 6).ToString();
-                        workbookView1.ActiveWorkbook.Worksheets[4].Shapes[0].Top = Convert.ToDouble(workbookView1.ActiveWorkbook.Worksheets[4].Cells["C9"].RowHeight) * (Convert.ToInt32(workbookView1.ActiveWorkbook.Worksheets[0].Cells["_VijekProjekta"].Value) + 11) + 130;
+                        int redFinTablice = 40 + Convert.ToInt32(workbookView1.ActiveWorkbook.Worksheets[0].Cells["_VijekProjekta"].Value);
+                        string kopirajC = "C" + redFinTablice.ToString();
+                        string kopirajB = "B" + (redFinTablice + 6).ToString();
+                        workbookView1.ActiveWorkbook.Worksheets[4].Shapes[0].Top = workbookView1.ActiveWorkbook.Worksheets[4].Cells["C9"].RowHeight * (Convert.ToInt32(workbookView1.ActiveWorkbook.Worksheets[0].Cells["_VijekProjekta"].Value) + 11) + 130;
 
                         workbookView1.ActiveWorkbook.Worksheets[4].Cells[38, 1, 60, 8].Delete(DeleteShiftDirection.Up);
                         workbookView1.ActiveWorkbook.Worksheets[7].Cells[38, 1, 71, 8].Delete(DeleteShiftDirection.Left);
 
-                        workbookView1.ActiveWorkbook.Worksheets[7].Shapes[0].Top = 675.3 - Convert.ToDouble(workbookView1.ActiveWorkbook.Worksheets[4].Cells["C9"].RowHeight) * (13 - Convert.ToInt32(workbookView1.ActiveWorkbook.Worksheets[0].Cells["_VijekProjekta"].Value));
-                        workbookView1.ActiveWorkbook.Worksheets[7].Shapes[2].Top = 628 - Convert.ToDouble(workbookView1.ActiveWorkbook.Worksheets[4].Cells["C9"].RowHeight) * (13 - Convert.ToInt32(workbookView1.ActiveWorkbook.Worksheets[0].Cells["_VijekProjekta"].Value));
-                        workbookView1.ActiveWorkbook.Worksheets[7].Shapes[6].Top = 630.8 - Convert.ToDouble(workbookView1.ActiveWorkbook.Worksheets[4].Cells["C9"].RowHeight) * (13 - Convert.ToInt32(workbookView1.ActiveWorkbook.Worksheets[0].Cells["_VijekProjekta"].Value));
-                        workbookView1.ActiveWorkbook.Worksheets[7].Shapes[3].Top = 980.5 - Convert.ToDouble(workbookView1.ActiveWorkbook.Worksheets[4].Cells["C9"].RowHeight) * (15 - Convert.ToInt32(workbookView1.ActiveWorkbook.Worksheets[0].Cells["_VijekProjekta"].Value));
+                        workbookView1.ActiveWorkbook.Worksheets[7].Shapes[0].Top = 675.3 - workbookView1.ActiveWorkbook.Worksheets[4].Cells["C9"].RowHeight * (13 - Convert.ToInt32(workbookView1.ActiveWorkbook.Worksheets[0].Cells["_VijekProjekta"].Value));
+                        workbookView1.ActiveWorkbook.Worksheets[7].Shapes[2].Top = 628 - workbookView1.ActiveWorkbook.Worksheets[4].Cells["C9"].RowHeight * (13 - Convert.ToInt32(workbookView1.ActiveWorkbook.Worksheets[0].Cells["_VijekProjekta"].Value));
+                        workbookView1.ActiveWorkbook.Worksheets[7].Shapes[6].Top = 630.8 - workbookView1.ActiveWorkbook.Worksheets[4].Cells["C9"].RowHeight * (13 - Convert.ToInt32(workbookView1.ActiveWorkbook.Worksheets[0].Cells["_VijekProjekta"].Value));
+                        workbookView1.ActiveWorkbook.Worksheets[7].Shapes[3].Top = 980.5 - workbookView1.ActiveWorkbook.Worksheets[4].Cells["C9"].RowHeight * (15 - Convert.ToInt32(workbookView1.ActiveWorkbook.Worksheets[0].Cells["_VijekProjekta"].Value));
                         if(Convert.ToInt32(workbookView1.ActiveWorkbook.Worksheets[0].Cells["_NacinUnosa"].Value)==1)
                         {
                         // In manual mode RucniUnos goes back to the helper before the Income
                         // formulas are rebuilt, so the new formulas read the entries the user
                         // typed.
-                        for (int i = 0; i < 25; i++)
+                        for (int i = 0; i < RucniUnos.Length; i++)
                         {
                             workbookView1.ActiveWorkbook.Worksheets["Pomocni sheet1"].Cells[7 + i, 7].Value = Convert.ToString(RucniUnos[i]);
                         }
@@ -1822,13 +1796,13 @@ namespace Analiza_projekta
             {
                 System.Windows.Forms.SendKeys.Send("{ESC}");
             }
-            if (e.KeyCode == Keys.X && (e.Control || e.Control))
+            if (e.KeyCode == Keys.X && e.Control)
             {
 
                 e.SuppressKeyPress = true;
                
             }
-            if (e.KeyCode == Keys.C && (e.Modifiers == Keys.Control || e.Control))
+            if (e.KeyCode == Keys.C && e.Control)
             {
                 
                 e.SuppressKeyPress = true;
