@@ -56,9 +56,6 @@ namespace Analiza_projekta
 
             try
             {
-                IWorksheet worksheet44 = workbookView1.ActiveWorkbook.Worksheets[4];
-                IPageSetup pageSetup11 = worksheet44.PageSetup;
-
                 // Quality settings are applied by position (zero-based indices 5 to 7), while the
                 // print list below picks sheets by name, so reordering the workbook changes which
                 // sheets get them. They change the workbook's own page setup and remain after the
@@ -111,7 +108,7 @@ namespace Analiza_projekta
         }
         #endregion
 
-        public static void CustomPrintPreview3(
+        public static void CustomPrintPreviewPomoc(
             WorkbookView workbookView)
         {
             workbookView.GetLock();                 // lockanje workbooka
@@ -120,9 +117,9 @@ namespace Analiza_projekta
             try
             {
                 using (WorkbookPrintDocument document =
-                    AdvancedPrinting.CreatePrintDocument3(workbookView))
-                using (CustomPrintPreviewDialog3 printPreview =
-                    new CustomPrintPreviewDialog3())
+                    AdvancedPrinting.CreatePrintDocumentPomoc(workbookView))
+                using (CustomPrintPreviewDialogPomoc printPreview =
+                    new CustomPrintPreviewDialogPomoc())
                 {
                     printPreview.Document = document;
                     printPreview.ShowDialog();
@@ -136,16 +133,14 @@ namespace Analiza_projekta
             }
         }
 
-        #region CreatePrintDocument3(workbookView1)
-        public static WorkbookPrintDocument CreatePrintDocument3(
+        #region CreatePrintDocumentPomoc(workbookView1)
+        public static WorkbookPrintDocument CreatePrintDocumentPomoc(
             WorkbookView workbookView1)
         {
             workbookView1.GetLock();                // lockanje workbooka
 
             try
             {
-                IWorksheet worksheet44 = workbookView1.ActiveWorkbook.Worksheets[1];
-
                 List<IPrintable> sheets = new List<IPrintable>();   // stvaranje liste dokumenata za printanje
 
                 workbook3 = workbookView1.ActiveWorkbook;

@@ -17,7 +17,7 @@ namespace Analiza_projekta
     /// <summary>
     /// Print preview of the help sheets.
     /// </summary>
-    public class CustomPrintPreviewDialog3 : CustomPrintPreviewDialog
+    public class CustomPrintPreviewDialogPomoc : CustomPrintPreviewDialog
     {
     }
 }

@@ -33,7 +33,7 @@ namespace Analiza_projekta
 
         private void pretpregledBtn_Click(object sender, EventArgs e)
         {
-            AdvancedPrinting.CustomPrintPreview3(workbookView1);
+            AdvancedPrinting.CustomPrintPreviewPomoc(workbookView1);
         }
 
         private void zatvoriBtn_Click(object sender, EventArgs e)

@@ -84,7 +84,7 @@ namespace Analiza_projekta.Tests
         public void HelpPreviewPrintsTheChosenLanguagesSheets()
         {
             using (var pomoc = new FormaPomoc())
-            using (WorkbookPrintDocument dokument = AdvancedPrinting.CreatePrintDocument3(Pogled(pomoc)))
+            using (WorkbookPrintDocument dokument = AdvancedPrinting.CreatePrintDocumentPomoc(Pogled(pomoc)))
                 Assert.Equal(new[] { "Pomoć_1", "Pomoć_2" }, Ispisi(dokument, out _));
         }
     }
